@@ -33,6 +33,14 @@ public class JobTests {
         return Find("message").GetComponent<Text>().text;
     }
 
+    // The scene loads on the last of those frames, not before.
+    private void LoadsAfter(int frames, string scene) {
+        Wait(frames - 1);
+        Assert.DoesNotContain("load: " + scene, this.Output);
+        Wait(1);
+        Assert.Contains("load: " + scene, this.Output);
+    }
+
     // From the room: to the key view, and the key picked up.
     private static void GetKey() {
         Player.Click(320, 200);
@@ -79,10 +87,7 @@ public class JobTests {
         Scenes.Load("TitleScene");
         Player.Click(300, 150);
         Assert.Contains("sound: button_se", this.Output);
-        Wait(19);
-        Assert.DoesNotContain("load: MainScene", this.Output);
-        Wait(1);
-        Assert.Contains("load: MainScene", this.Output);
+        LoadsAfter(20, "MainScene");
         Assert.NotNull(Find("Door_kanagu").GetComponent<door_open>());
     }
 
@@ -199,10 +204,7 @@ public class JobTests {
         SpriteRenderer white = GameObject.scene.Find(o => o.name == "white").GetComponent<SpriteRenderer>();
         Assert.True(white.color.a > 0);
         while (white.color.a < 1) Wait(1);
-        Wait(29);
-        Assert.DoesNotContain("load: EndScene", this.Output);
-        Wait(1);
-        Assert.Contains("load: EndScene", this.Output);
+        LoadsAfter(30, "EndScene");
     }
 
     [Fact]
@@ -231,10 +233,7 @@ public class JobTests {
         Wait(100);
         Player.Click(200, 60);
         Assert.Contains("sound: button_se", this.Output);
-        Wait(29);
-        Assert.DoesNotContain("load: TitleScene", this.Output);
-        Wait(1);
-        Assert.Contains("load: TitleScene", this.Output);
+        LoadsAfter(30, "TitleScene");
     }
 
     [Fact]
