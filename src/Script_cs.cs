@@ -212,7 +212,6 @@ public class click_check : UnityEngine.MonoBehaviour {
     }
 
     public virtual void doorMv(UnityEngine.GameObject obj) {
-        bool tmp = true;
         if (obj != null)
         if (obj.name == "door") this.Door_kana.GetComponent<door_open>().SendMessage("opcl");
         else if (obj.name == "Key") {
@@ -232,7 +231,7 @@ public class click_check : UnityEngine.MonoBehaviour {
         }
         else if (obj.name == "batu") this.Systems_ob.GetComponent<item_list>().SendMessage("all_back");
         else {
-            if (this.Arrow_down_ob.GetComponent<UnityEngine.UI.Image>().enabled == tmp)
+            if (this.Arrow_down_ob.GetComponent<UnityEngine.UI.Image>().enabled)
             if (!(UnityEngine.Input.mousePosition.y >= 120)) {
                 UnityEngine.MonoBehaviour.print(obj.name);
                 return;
@@ -244,8 +243,8 @@ public class click_check : UnityEngine.MonoBehaviour {
 
     public virtual UnityEngine.GameObject getClickObj() {
         if (UnityEngine.Input.GetMouseButtonDown(0)) {
-            UnityEngine.Ray ray = new UnityEngine.Ray();
-            UnityEngine.RaycastHit hit = new UnityEngine.RaycastHit();
+            UnityEngine.Ray ray;
+            UnityEngine.RaycastHit hit;
             if (!(UnityEngine.Input.mousePosition.x >= 401))
             if (!(UnityEngine.Input.mousePosition.y <= 100) && !this.Systems_ob.GetComponent<item_list>().about_on) {
                 ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
@@ -315,9 +314,8 @@ public class click_check2 : UnityEngine.MonoBehaviour {
 
     public virtual UnityEngine.GameObject getClickObj() {
         if (UnityEngine.Input.GetMouseButtonDown(0)) {
-            UnityEngine.Ray ray = new UnityEngine.Ray();
-            UnityEngine.RaycastHit hit = new UnityEngine.RaycastHit();
-            ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
+            UnityEngine.Ray ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
+            UnityEngine.RaycastHit hit;
             return (!UnityEngine.Physics.Raycast(ray, out hit, 100)) ? null : hit.collider.gameObject;
         }
         else return null;
@@ -365,9 +363,8 @@ public class click_check3 : UnityEngine.MonoBehaviour {
 
     public virtual UnityEngine.GameObject getClickObj() {
         if (UnityEngine.Input.GetMouseButtonDown(0)) {
-            UnityEngine.Ray ray = new UnityEngine.Ray();
-            UnityEngine.RaycastHit hit = new UnityEngine.RaycastHit();
-            ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
+            UnityEngine.Ray ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
+            UnityEngine.RaycastHit hit;
             return (!UnityEngine.Physics.Raycast(ray, out hit, 100)) ? null : hit.collider.gameObject;
         }
         else return null;
@@ -727,8 +724,7 @@ public class waku1 : UnityEngine.MonoBehaviour {
     public virtual void Update() {}
 
     public virtual void clickUI() {
-        bool tmp = true;
-        if (this.Systems_ob.GetComponent<item_list>().get_item_Key == tmp && !this.Systems_ob.GetComponent<item_list>().use_item_Key)
+        if (this.Systems_ob.GetComponent<item_list>().get_item_Key && !this.Systems_ob.GetComponent<item_list>().use_item_Key)
         if (this.Systems_ob.GetComponent<waku_move>().item_select == 1) {
             this.Systems_ob.GetComponent<waku_move>().item_select = 0;
             this.Systems_ob.GetComponent<waku_move>().SendMessage("waku_mv");
@@ -779,8 +775,7 @@ public class web_mv : UnityEngine.MonoBehaviour {
     public virtual void Update() {}
 
     public virtual void sozai_botton() {
-        bool tmpb = true;
-        if (this.title_f == tmpb) {
+        if (this.title_f) {
             this.title_f = false;
             this.title_ob.GetComponent<UnityEngine.UI.Text>().enabled = false;
             this.start_ob1.GetComponent<UnityEngine.UI.Image>().enabled = false;

@@ -32,9 +32,7 @@ public class door_open : MonoBehaviour {
 	
 	public void doorRo()
 	{
-		bool t = true;
-			
-		if(doorSt == t)
+		if(doorSt)
 		{
 			if( transform.localEulerAngles.y < 115 )
 			{
@@ -72,9 +70,7 @@ public class door_open : MonoBehaviour {
 		
 		
 		
-		bool t = true;
-		
-		if(Systems_ob.GetComponent<room_flag>().door_lock == t)
+		if(Systems_ob.GetComponent<room_flag>().door_lock)
 		{
 			if(doorSt == false)
 			{

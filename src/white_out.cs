@@ -19,9 +19,7 @@ public class white_out : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
-		bool t = true;
-		
-		if(Systems_ob.GetComponent<room_flag>().end_out == t)
+		if(Systems_ob.GetComponent<room_flag>().end_out)
 		{
 			alpha_out();
 			GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, cahngeAlpha);
