@@ -4,8 +4,6 @@ public class girl_mv : UnityEngine.MonoBehaviour {
 
     public int anime_end;
 
-    public girl_mv() {}
-
     public virtual void Start() {
         this.Systems_ob = UnityEngine.GameObject.FindWithTag("Systems");
         this.GetComponent<UnityEngine.Animator>().enabled = true;
@@ -21,8 +19,6 @@ public class girl_mv : UnityEngine.MonoBehaviour {
     }
 
     public virtual void girl_jump() {}
-
-    public virtual void Main() {}
 }
 
 [System.Serializable]
@@ -62,15 +58,11 @@ public class item_key_move : UnityEngine.MonoBehaviour {
         this.toVector1 = new UnityEngine.Vector3(-245, 10, -5);
         this.toVector2 = new UnityEngine.Vector3(40, 40, 40);
     }
-
-    public virtual void Main() {}
 }
 
 [System.Serializable]
 public class about_click : UnityEngine.MonoBehaviour {
     private UnityEngine.GameObject Systems_ob;
-
-    public about_click() {}
 
     public virtual void Start() {
         this.Systems_ob = UnityEngine.GameObject.FindWithTag("Systems");
@@ -102,8 +94,6 @@ public class about_click : UnityEngine.MonoBehaviour {
         }
         else this.Systems_ob.GetComponent<message_mv>().text_temp = "何も選択されてないよ！";
     }
-
-    public virtual void Main() {}
 }
 
 [System.Serializable]
@@ -170,8 +160,6 @@ public class camera_move : UnityEngine.MonoBehaviour {
         this.Arrow_down_ob.GetComponent<UnityEngine.UI.Button>().enabled = true;
         this.key_tf = false;
     }
-
-    public virtual void Main() {}
 }
 
 [System.Serializable]
@@ -193,8 +181,6 @@ public class click_check : UnityEngine.MonoBehaviour {
     public UnityEngine.AudioClip get_item_se;
 
     public UnityEngine.AudioClip escape_bell;
-
-    public click_check() {}
 
     public virtual void Start() {
         this.Item_Key1 = UnityEngine.GameObject.FindWithTag("Key");
@@ -255,8 +241,6 @@ public class click_check : UnityEngine.MonoBehaviour {
         }
         else return null;
     }
-
-    public virtual void Main() {}
 }
 
 [System.Serializable]
@@ -280,8 +264,6 @@ public class click_check2 : UnityEngine.MonoBehaviour {
     public UnityEngine.AudioClip end_se1;
 
     public UnityEngine.AudioClip end_se2;
-
-    public click_check2() {}
 
     public virtual void Start() {
         this.Door_kana = UnityEngine.GameObject.FindWithTag("Door_kanagu");
@@ -329,8 +311,6 @@ public class click_check2 : UnityEngine.MonoBehaviour {
         this.twitter_b_ob.GetComponent<UnityEngine.UI.Image>().enabled = true;
         this.twitter_t_ob.GetComponent<UnityEngine.UI.Text>().enabled = true;
     }
-
-    public virtual void Main() {}
 }
 
 [System.Serializable]
@@ -340,8 +320,6 @@ public class click_check3 : UnityEngine.MonoBehaviour {
     private UnityEngine.GameObject Systems_ob;
 
     private UnityEngine.GameObject Girl_ob;
-
-    public click_check3() {}
 
     public virtual void Start() {
         this.Door_kana = UnityEngine.GameObject.FindWithTag("Door_kanagu");
@@ -369,8 +347,6 @@ public class click_check3 : UnityEngine.MonoBehaviour {
         }
         else return null;
     }
-
-    public virtual void Main() {}
 }
 
 [System.Serializable]
@@ -471,8 +447,6 @@ public class item_list : UnityEngine.MonoBehaviour {
         else if (tempItem == "item11") {}
         else if (tempItem == "item12") {}
     }
-
-    public virtual void Main() {}
 }
 
 [System.Serializable]
@@ -518,8 +492,6 @@ public class message_mv : UnityEngine.MonoBehaviour {
         this.message_Text.GetComponent<UnityEngine.UI.Text>().text = string.Empty;
         this.text_count = 0;
     }
-
-    public virtual void Main() {}
 }
 
 [System.Serializable]
@@ -552,8 +524,6 @@ public class return_button_sc : UnityEngine.MonoBehaviour {
         if (this.s_count > 0) this.s_count--;
         else if (this.s_count == 0) UnityEngine.Application.LoadLevel("TitleScene");
     }
-
-    public virtual void Main() {}
 }
 
 [System.Serializable]
@@ -575,8 +545,6 @@ public class room_flag : UnityEngine.MonoBehaviour {
     }
 
     public virtual void Update() {}
-
-    public virtual void Main() {}
 }
 
 [System.Serializable]
@@ -608,8 +576,6 @@ public class start_sc : UnityEngine.MonoBehaviour {
         if (this.s_count > 0) this.s_count--;
         else if (this.s_count == 0) UnityEngine.Application.LoadLevel("MainScene");
     }
-
-    public virtual void Main() {}
 }
 
 [System.Serializable]
@@ -649,8 +615,6 @@ public class title_camera : UnityEngine.MonoBehaviour {
         this.toVector1 = new UnityEngine.Vector3(0, 5, -20);
         this.toVector2 = new UnityEngine.Vector3(0, 180, 0);
     }
-
-    public virtual void Main() {}
 }
 
 [System.Serializable]
@@ -658,8 +622,6 @@ public class twitter_button_sc : UnityEngine.MonoBehaviour {
     private UnityEngine.GameObject Systems_ob;
 
     public UnityEngine.AudioClip t_button_se;
-
-    public twitter_button_sc() {}
 
     public virtual void Start() {
         this.Systems_ob = UnityEngine.GameObject.FindWithTag("Systems");
@@ -671,8 +633,6 @@ public class twitter_button_sc : UnityEngine.MonoBehaviour {
         this.Systems_ob.GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.t_button_se);
         UnityEngine.Application.ExternalEval("window.open('http://twitter.com/share?url=http://escape-game.example/escape/2016/escape24U.html&text=%e9%8d%b5%e3%82%92%e8%a6%8b%e3%81%a4%e3%81%91%e3%81%a6%e8%84%b1%e5%87%ba%e6%88%90%e5%8a%9f%ef%bc%81&hashtags=%e8%84%b1%e5%87%ba%e3%82%b2%e3%83%bc%e3%83%a0,escape24U_%e5%b0%8f%e3%81%95%e3%81%aa%e9%83%a8%e5%b1%8b%e3%81%8b%e3%82%89%e3%81%ae%e8%84%b1%e5%87%ba&via=SampleDev','_blank','width=500,height=400,menubar=yes, toolbar=yes, scrollbars=yes');");
     }
-
-    public virtual void Main() {}
 }
 
 [System.Serializable]
@@ -680,8 +640,6 @@ public class waku_move : UnityEngine.MonoBehaviour {
     public int item_select;
 
     private UnityEngine.GameObject Item_waku_ob;
-
-    public waku_move() {}
 
     public virtual void Start() {
         this.Item_waku_ob = UnityEngine.GameObject.FindWithTag("Item_waku");
@@ -707,15 +665,11 @@ public class waku_move : UnityEngine.MonoBehaviour {
         else if (tmpint == 12) this.Item_waku_ob.GetComponent<UnityEngine.Transform>().localPosition = new UnityEngine.Vector3(225, -75);
         else this.Item_waku_ob.GetComponent<UnityEngine.Transform>().localPosition = new UnityEngine.Vector3(1000, 175);
     }
-
-    public virtual void Main() {}
 }
 
 [System.Serializable]
 public class waku1 : UnityEngine.MonoBehaviour {
     private UnityEngine.GameObject Systems_ob;
-
-    public waku1() {}
 
     public virtual void Start() {
         this.Systems_ob = UnityEngine.GameObject.FindWithTag("Systems");
@@ -734,8 +688,6 @@ public class waku1 : UnityEngine.MonoBehaviour {
             this.Systems_ob.GetComponent<waku_move>().SendMessage("waku_mv");
         }
     }
-
-    public virtual void Main() {}
 }
 
 [System.Serializable]
@@ -794,6 +746,4 @@ public class web_mv : UnityEngine.MonoBehaviour {
             this.M_Camera.GetComponent<title_camera>().SendMessage("title_mv");
         }
     }
-
-    public virtual void Main() {}
 }
