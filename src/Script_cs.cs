@@ -164,9 +164,9 @@ public class camera_move : UnityEngine.MonoBehaviour {
 
 [System.Serializable]
 public class click_check : UnityEngine.MonoBehaviour {
-    private UnityEngine.GameObject Item_Key1;
+    private UnityEngine.GameObject Item_Key;
 
-    private UnityEngine.GameObject Item_Key2;
+    private UnityEngine.GameObject Item_Key_Ef;
 
     private UnityEngine.GameObject M_Camera;
 
@@ -183,8 +183,8 @@ public class click_check : UnityEngine.MonoBehaviour {
     public UnityEngine.AudioClip escape_bell;
 
     public virtual void Start() {
-        this.Item_Key1 = UnityEngine.GameObject.FindWithTag("Key");
-        this.Item_Key2 = UnityEngine.GameObject.FindWithTag("Key_Ef");
+        this.Item_Key = UnityEngine.GameObject.FindWithTag("Key");
+        this.Item_Key_Ef = UnityEngine.GameObject.FindWithTag("Key_Ef");
         this.M_Camera = UnityEngine.GameObject.FindWithTag("MainCamera");
         this.UI_Camera = UnityEngine.GameObject.FindWithTag("UI_Camera");
         this.Door_kana = UnityEngine.GameObject.FindWithTag("Door_kanagu");
@@ -201,9 +201,9 @@ public class click_check : UnityEngine.MonoBehaviour {
         if (obj != null)
         if (obj.name == "door") this.Door_kana.GetComponent<door_open>().SendMessage("opcl");
         else if (obj.name == "Key") {
-            this.Item_Key1.GetComponent<UnityEngine.Renderer>().enabled = false;
-            this.Item_Key1.GetComponent<UnityEngine.Collider>().enabled = false;
-            this.Item_Key2.GetComponent<UnityEngine.Renderer>().enabled = false;
+            this.Item_Key.GetComponent<UnityEngine.Renderer>().enabled = false;
+            this.Item_Key.GetComponent<UnityEngine.Collider>().enabled = false;
+            this.Item_Key_Ef.GetComponent<UnityEngine.Renderer>().enabled = false;
             this.Systems_ob.GetComponent<item_list>().SendMessage("get_Key");
             this.Systems_ob.GetComponent<message_mv>().text_temp = "鍵をゲットしたよ！";
             this.GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.get_item_se);
@@ -696,13 +696,13 @@ public class web_mv : UnityEngine.MonoBehaviour {
 
     private UnityEngine.GameObject title_ob;
 
-    private UnityEngine.GameObject start_ob1;
+    private UnityEngine.GameObject start_b_ob;
 
-    private UnityEngine.GameObject sozai_ob1;
+    private UnityEngine.GameObject sozai_b_ob;
 
-    private UnityEngine.GameObject start_ob2;
+    private UnityEngine.GameObject start_t_ob;
 
-    private UnityEngine.GameObject sozai_ob2;
+    private UnityEngine.GameObject sozai_t_ob;
 
     public bool title_f;
 
@@ -717,10 +717,10 @@ public class web_mv : UnityEngine.MonoBehaviour {
     public virtual void Start() {
         this.M_Camera = UnityEngine.GameObject.FindWithTag("MainCamera");
         this.title_ob = UnityEngine.GameObject.FindWithTag("title_text");
-        this.start_ob1 = UnityEngine.GameObject.FindWithTag("start_button");
-        this.sozai_ob1 = UnityEngine.GameObject.FindWithTag("sozai_button");
-        this.start_ob2 = UnityEngine.GameObject.FindWithTag("start_text");
-        this.sozai_ob2 = UnityEngine.GameObject.FindWithTag("sozai_text");
+        this.start_b_ob = UnityEngine.GameObject.FindWithTag("start_button");
+        this.sozai_b_ob = UnityEngine.GameObject.FindWithTag("sozai_button");
+        this.start_t_ob = UnityEngine.GameObject.FindWithTag("start_text");
+        this.sozai_t_ob = UnityEngine.GameObject.FindWithTag("sozai_text");
         this.Systems_ob = UnityEngine.GameObject.FindWithTag("Systems");
     }
 
@@ -730,18 +730,18 @@ public class web_mv : UnityEngine.MonoBehaviour {
         if (this.title_f) {
             this.title_f = false;
             this.title_ob.GetComponent<UnityEngine.UI.Text>().enabled = false;
-            this.start_ob1.GetComponent<UnityEngine.UI.Image>().enabled = false;
-            this.start_ob2.GetComponent<UnityEngine.UI.Text>().enabled = false;
-            this.sozai_ob2.GetComponent<UnityEngine.UI.Text>().text = "タイトルへ戻る";
+            this.start_b_ob.GetComponent<UnityEngine.UI.Image>().enabled = false;
+            this.start_t_ob.GetComponent<UnityEngine.UI.Text>().enabled = false;
+            this.sozai_t_ob.GetComponent<UnityEngine.UI.Text>().text = "タイトルへ戻る";
             this.Systems_ob.GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.button_se);
             this.M_Camera.GetComponent<title_camera>().SendMessage("sozai_mv");
         }
         else {
             this.title_f = true;
             this.title_ob.GetComponent<UnityEngine.UI.Text>().enabled = true;
-            this.start_ob1.GetComponent<UnityEngine.UI.Image>().enabled = true;
-            this.start_ob2.GetComponent<UnityEngine.UI.Text>().enabled = true;
-            this.sozai_ob2.GetComponent<UnityEngine.UI.Text>().text = "使用素材";
+            this.start_b_ob.GetComponent<UnityEngine.UI.Image>().enabled = true;
+            this.start_t_ob.GetComponent<UnityEngine.UI.Text>().enabled = true;
+            this.sozai_t_ob.GetComponent<UnityEngine.UI.Text>().text = "使用素材";
             this.Systems_ob.GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.button_se);
             this.M_Camera.GetComponent<title_camera>().SendMessage("title_mv");
         }
