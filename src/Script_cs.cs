@@ -137,7 +137,7 @@ public class camera_move : UnityEngine.MonoBehaviour {
         this.transform.position = UnityEngine.Vector3.MoveTowards(this.transform.position, this.toVector1, this.delta1);
         this.transform.eulerAngles = UnityEngine.Vector3.MoveTowards(this.transform.eulerAngles, this.toVector2, this.delta2);
         if (!this.key_tf)
-        if (!(this.transform.position.z <= 10)) {
+        if (this.transform.position.z > 10) {
             this.C_Key.GetComponent<UnityEngine.Collider>().enabled = false;
             this.key_tf = true;
         }
@@ -218,7 +218,7 @@ public class click_check : UnityEngine.MonoBehaviour {
         else if (obj.name == "batu") this.Systems_ob.GetComponent<item_list>().SendMessage("all_back");
         else {
             if (this.Arrow_down_ob.GetComponent<UnityEngine.UI.Image>().enabled)
-            if (!(UnityEngine.Input.mousePosition.y >= 120)) {
+            if (UnityEngine.Input.mousePosition.y < 120) {
                 UnityEngine.MonoBehaviour.print(obj.name);
                 return;
             }
@@ -231,13 +231,13 @@ public class click_check : UnityEngine.MonoBehaviour {
         if (UnityEngine.Input.GetMouseButtonDown(0)) {
             UnityEngine.Ray ray;
             UnityEngine.RaycastHit hit;
-            if (!(UnityEngine.Input.mousePosition.x >= 401))
-            if (!(UnityEngine.Input.mousePosition.y <= 100) && !this.Systems_ob.GetComponent<item_list>().about_on) {
+            if (UnityEngine.Input.mousePosition.x < 401)
+            if (UnityEngine.Input.mousePosition.y > 100 && !this.Systems_ob.GetComponent<item_list>().about_on) {
                 ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
-                return (!UnityEngine.Physics.Raycast(ray, out hit, 100)) ? null : hit.collider.gameObject;
+                return UnityEngine.Physics.Raycast(ray, out hit, 100) ? hit.collider.gameObject : null;
             }
             ray = this.UI_Camera.GetComponent<UnityEngine.Camera>().ScreenPointToRay(UnityEngine.Input.mousePosition);
-            return (!UnityEngine.Physics.Raycast(ray, out hit, 100)) ? null : hit.collider.gameObject;
+            return UnityEngine.Physics.Raycast(ray, out hit, 100) ? hit.collider.gameObject : null;
         }
         else return null;
     }
@@ -298,7 +298,7 @@ public class click_check2 : UnityEngine.MonoBehaviour {
         if (UnityEngine.Input.GetMouseButtonDown(0)) {
             UnityEngine.Ray ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
             UnityEngine.RaycastHit hit;
-            return (!UnityEngine.Physics.Raycast(ray, out hit, 100)) ? null : hit.collider.gameObject;
+            return UnityEngine.Physics.Raycast(ray, out hit, 100) ? hit.collider.gameObject : null;
         }
         else return null;
     }
@@ -343,7 +343,7 @@ public class click_check3 : UnityEngine.MonoBehaviour {
         if (UnityEngine.Input.GetMouseButtonDown(0)) {
             UnityEngine.Ray ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
             UnityEngine.RaycastHit hit;
-            return (!UnityEngine.Physics.Raycast(ray, out hit, 100)) ? null : hit.collider.gameObject;
+            return UnityEngine.Physics.Raycast(ray, out hit, 100) ? hit.collider.gameObject : null;
         }
         else return null;
     }
